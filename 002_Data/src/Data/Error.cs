@@ -1,0 +1,115 @@
+namespace GarbeRio.Server.Messages.Data
+{
+	public enum Error {
+		OK = 0,
+
+		// server error
+		InternalServerError = 10000,
+		OldVersion,
+		InvalidSession,
+		ConnectionFailed,
+		Resend,
+		NotAllowedOnProductionServer,
+		Failed,
+		LoginFailed,
+		RegisterFailed,
+		NameNotSet,
+		UserIdNotSet,
+		SavingStateFailed,
+		UserNotFound,
+		WrongPassword,
+		FailedToFetchFacebookData,
+		FailedToAuthenticate,
+		CanOnlyCompleteLandmark, 
+		InvalidArguments,
+
+		// in-game failures
+		CardNotOwned,
+		EventDoesntNeedUnlocking,
+		NotEnoughKeys,
+		EventAlreadyUnlocked,
+		FailedToUnlockEvent,
+		DeckNotFound,
+		DeckNotValid,
+		NotEnoughCards,
+		CardNotSameClass,
+		CardTiersNotEven,
+		NoFreeEvolveSlot,
+		FailedToReserveEvolveSlot,
+		FailedToRemoveCard,
+		FailedToRemoveCardsFromDecks,
+		NotImplemented,
+		NotEnoughPotions,
+		UnableToReduceExhaust,
+		BoosterNotFound,
+		BoosterAtMaxQuality,
+		InvalidReceipt,
+		FailedToExtractReceiptData,
+		ReceiptNotFound,
+		FailedToCommitPurchase,
+		ShopItemNotFound,
+		NotEnoughCurrency,
+		FailedToDeductCurrency,
+		RewardNotFound,
+		RewardCannotBeUpgraded,
+		IncompleteEvolveNotFound,
+		FailedToMarkEvolveAsShown,
+		FailedToFreeEvolveSlot,
+		EventNotFound,
+		NotEnoughWins,
+		FailedToGiveRewards,
+		EventCannotBeCompleted,
+		HeroNotReady,
+		FailedToGenerateBattle,
+		NoCardsWithTag,
+		NotEnoughCardsWithTag,
+		NotNextEvolveSlot,
+		FailedToGiveEvolveSlot,
+		InvalidDeck,
+		InstantEvolveOfWrongTier,
+		EvolveNotDoneYet,
+		HeroNotExhausted,
+		PurchaseInProgress,
+
+		PlatformNotFound,
+
+		// bisbog webplatform failures
+		BisbogGenericError,
+		BisbogInvalidAuthToken,
+		BisbogInvalidUsername,
+		BisbogInvalidPassword,
+		BisbogInvalidEmail,
+		UserNameAllreadyUsed,
+		IOFailure,
+
+		// steam webplatform failures
+
+		SteamFailedGetEncryptedAppTicket = 10072,
+		SteamAppTicketLimitExceeded = 10073,
+		SteamDuplicateAppTicketRequest = 10074,
+		SteamNoConnection = 10075,
+		SteamNotInitializedError = 10076,
+		SteamAuthenticationFailed = 10077,
+		SteamError = 10078,
+
+		// steam store microtransaction failures
+
+		SteamFailedToCreateTransactionLocal = 10079,
+		SteamFailedToCreateTransactionWithSteam = 10080,
+		SteamPurchaseNotAuthorized = 10081,
+		SteamTransactionQueryFailed = 10082,
+		SteamTransactionNotApproved = 10083,
+		SteamFinalizingTransactionFailed = 10084,
+		SteamCannotGetUserInfo = 10085,
+		SteamProductNotExists = 10086,
+		SteamUnknownTransaction = 10087,
+	};
+
+	public enum StoreError {
+		OK = 0,
+		COULD_NOT_REACH_APPSTORE = 1,
+		PURCHASE_EXISTS = 2,
+		RECEIPT_INVALID = 3,
+		TRANSACTION_FAILED = 4
+	};
+}

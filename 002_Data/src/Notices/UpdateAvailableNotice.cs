@@ -1,0 +1,12 @@
+using System;
+
+namespace GarbeRio.Server.Messages.Data
+{
+	[Serializable]
+	public class UpdateAvailableNotice
+	{
+		public UpdateAvailableNotice()
+		{
+		}
+	}
+}
