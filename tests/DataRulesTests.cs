@@ -17,9 +17,10 @@ namespace GarbeRio.Tests
 		[Fact]
 		public void AverageTierIsCountWeightedTimesTenTruncated()
 		{
-			DeckData deck = new DeckData(0, 0, 1, new List<CardCountData> { new CardCountData(5, 2, 2), new CardCountData(8, 3, 1) });
+			DeckData deck = new DeckData(4, 0, 1, new List<CardCountData> { new CardCountData(5, 2, 2), new CardCountData(8, 3, 1) });
 
 			Assert.Equal(23, deck.GetAverageTier());
+			Assert.Equal(4, deck.deckId);
 		}
 
 		[Fact]

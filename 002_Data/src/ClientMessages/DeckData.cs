@@ -25,6 +25,7 @@ namespace GarbeRio.Server.Messages.Data
 
 		public DeckData(int deckId, int saveSlot, int heroId, List<CardCountData> cards)
 		{
+			this.deckId = deckId;
 			this.cards = cards;
 			this.heroId = heroId;
 		}
