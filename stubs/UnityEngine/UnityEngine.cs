@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine), which can't be had here: only the members that 001_part calls.
+// Stand-in for the Unity engine (UnityEngine), which can't be had here: only the members that GarbeRio calls.
 using System;
 using System.IO;
 
