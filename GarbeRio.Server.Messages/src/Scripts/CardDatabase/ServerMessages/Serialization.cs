@@ -18,20 +18,18 @@ namespace GarbeRio.Server
 		
 		static Serialization() 
 		{
-			List<Type> types = new List<Type>(Assembly.GetExecutingAssembly().GetTypes());
-
-			List<Type> types2 = new List<Type>();
+			List<Type> replyTypes = new List<Type>();
 			messageTypes = new Dictionary<string, Type>(50);
 			
 			Type generic = typeof(List<>);
 			
-			foreach(Type type in types)
+			foreach(Type type in Assembly.GetExecutingAssembly().GetTypes())
 			{
 				if (type.Namespace == "GarbeRio.Server.Messages.Data")
 				{
-					types2.Add(type);
+					replyTypes.Add(type);
 					Type listType = generic.MakeGenericType(type);
-					types2.Add(listType);
+					replyTypes.Add(listType);
 				}
 				else if (type.Namespace == "GarbeRio.Server.Messages")
 				{
@@ -41,16 +39,14 @@ namespace GarbeRio.Server
 
 					if (type == typeof(ReplyMessage))
 					{
-						types2.Add(type);
-						types2.Add(listType);
+						replyTypes.Add(type);
+						replyTypes.Add(listType);
 					}
 				}
 			}
 		
-			List<Type> typeList = new List<Type>(messageTypes.Values);
-			
-			replySerializer = new XmlSerializer(typeof(ReplyMessageBatch), types2.ToArray());
-			messageSerializer = new XmlSerializer(typeof(ToServerMessageBatch), typeList.ToArray());
+			replySerializer = new XmlSerializer(typeof(ReplyMessageBatch), replyTypes.ToArray());
+			messageSerializer = new XmlSerializer(typeof(ToServerMessageBatch), new List<Type>(messageTypes.Values).ToArray());
 		}
 		
 		public static Message deserialize(string str)
@@ -63,13 +59,9 @@ namespace GarbeRio.Server
 			if (idx < 1)
 				return null;
 			
-			string[] messageParts = new string[2];
-			messageParts[0] = str.Substring(0, idx);
-			messageParts[1] = str.Substring(idx + 1);
+			Type messageType = GetType(str.Substring(0, idx));
 			
-			Type messageType = GetType(messageParts[0]);
-			
-			MemoryStream stream = new MemoryStream(StringToUTF8ByteArray(messageParts[1]));
+			MemoryStream stream = new MemoryStream(StringToUTF8ByteArray(str.Substring(idx + 1)));
 			XmlSerializer serializer;
 			
 			if (messageType == typeof(ReplyMessageBatch))
@@ -81,8 +73,7 @@ namespace GarbeRio.Server
 				serializer = messageSerializer;
 			}
 			
-			Message msg = (Message)serializer.Deserialize(stream);
-			return msg;
+			return (Message)serializer.Deserialize(stream);
 		}
 
 		public static string serialize(Message msg)
@@ -130,9 +121,7 @@ namespace GarbeRio.Server
 		static string UTF8ByteArrayToString(byte[] characters)
 		{
 			UTF8Encoding encoding = new UTF8Encoding();
-			string constructedString = encoding.GetString(characters, 0, characters.Length);
-		
-			return constructedString;
+			return encoding.GetString(characters, 0, characters.Length);
 
 		}
 
@@ -140,8 +129,7 @@ namespace GarbeRio.Server
 		static byte[] StringToUTF8ByteArray(string pXmlString)
 		{
 			UTF8Encoding encoding = new UTF8Encoding();
-			byte[] byteArray = encoding.GetBytes(pXmlString);
-			return byteArray;
+			return encoding.GetBytes(pXmlString);
 		}
 
 	}
