@@ -45,7 +45,7 @@ namespace GarbeRio.Server.Messages.Data
 		}
 		public float GetProgress()
 		{
-			return SecondsLeft () * 1000 / (float)totalTime_ms;
+			return SecondsLeft () * 1000 / totalTime_ms;
 		}
 		public float SecondsLeft()
 		{

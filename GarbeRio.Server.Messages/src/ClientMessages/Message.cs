@@ -54,11 +54,11 @@ namespace GarbeRio.Server.Messages
 	[Serializable]
 	public class ReplyMessageBatch : Message
 	{
-		public System.Collections.Generic.List<ReplyMessage> messages;
+		public List<ReplyMessage> messages;
 
 		public ReplyMessageBatch ()
 		{
-			messages = (new System.Collections.Generic.List<ReplyMessage>());
+			messages = new List<ReplyMessage>();
 		}
 	}
 }
