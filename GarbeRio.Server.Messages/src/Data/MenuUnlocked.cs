@@ -21,10 +21,10 @@ namespace GarbeRio.Server.Messages.Data
 		public MenuUnlocked ()
 		{}
 
-		public MenuUnlocked (MenuType _menu, bool _show)
+		public MenuUnlocked (MenuType menu, bool unlocked)
 		{
-			this.menu = _menu;
-			this.unlocked = _show;
+			this.menu = menu;
+			this.unlocked = unlocked;
 		}
 	}
 
