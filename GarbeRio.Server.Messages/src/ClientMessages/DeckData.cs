@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using GarbeRio.Server.Messages.Data;
 
 namespace GarbeRio.Server.Messages.Data
 {

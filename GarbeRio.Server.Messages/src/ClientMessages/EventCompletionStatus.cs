@@ -1,5 +1,4 @@
 using System;
-using GarbeRio.Server.Messages.Data;
 
 namespace GarbeRio.Server.Messages.Data
 {

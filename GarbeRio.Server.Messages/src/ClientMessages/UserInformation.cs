@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using GarbeRio.Server.Messages.Data;
 
 namespace GarbeRio.Server.Messages.Data
 {
-	using System;
-
 	[Serializable()]
 	public class UserInformation
 	{

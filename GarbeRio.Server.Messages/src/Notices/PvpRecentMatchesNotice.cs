@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 namespace GarbeRio.Server.Messages.Data
 {
-	using System;
-
 	[Serializable]
 	public class PvpRecentMatchesNotice
 	{
