@@ -115,7 +115,7 @@ namespace GarbeRio.Server.Messages.Data
 	[Serializable]
 	public class ShopCurrencyProduct
 	{ 
-		[System.Xml.Serialization.XmlIgnore]
+		[XmlIgnore]
 		public int dbId;
 		public int discount;
 		public string description;
